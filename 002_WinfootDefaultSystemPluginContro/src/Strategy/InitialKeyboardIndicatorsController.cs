@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using Winfoot_7_SDK;
+
+namespace WinfootDefaultSystemPlugin.Controls.Strategy
+{
+	public class InitialKeyboardIndicatorsController
+	{
+		public InitialKeyboardIndicators InitialKeyboardIndicators {get; set;}
+		public IInitialKeyboardIndicatorsStrategy Strategy {get; set;}
+		
+		public InitialKeyboardIndicatorsController(InitialKeyboardIndicators initialKeyboardIndicators, IInitialKeyboardIndicatorsStrategy strategy)
+		{
+			this.InitialKeyboardIndicators = initialKeyboardIndicators;
+			this.Strategy = strategy;
+		}
+		
+		public void Read()
+		{
+			// Calling ToString first lets both a stored string such as "2" and a stored number
+			// parse, while non-numeric text throws FormatException. Only 2 checks the box.
+			InitialKeyboardIndicators.SetInitialKeyboardIndicatorsState((Convert.ToInt32(Strategy.Read().Value.ToString()) == 2) ? true : false);
+		}
+		
+		public void Write()
+		{
+			Strategy.Write(InitialKeyboardIndicators.GetInitialKeyboardIndicatorsState());
+		}
+		
+		public List<Winfoot_7_SDK.WFRegistry> BackUp()
+		{
+			return Strategy.BackUp();
+		}
+	}
+}

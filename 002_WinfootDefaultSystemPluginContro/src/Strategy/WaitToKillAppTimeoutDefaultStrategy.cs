@@ -1,0 +1,77 @@
+using System.Collections.Generic;
+using Microsoft.Win32;
+using Winfoot_7_SDK;
+
+namespace WinfootDefaultSystemPlugin.Controls.Strategy
+{
+    /// <summary>
+    /// Reads and writes WaitToKillAppTimeout under HKEY_CURRENT_USER\Control Panel\Desktop, and
+    /// declares support for Vista and 7 only.
+    /// </summary>
+    public class WaitToKillAppTimeoutDefaultStrategy : ICorrespondenceOS, IWaitToKillAppTimeoutStrategy
+    {
+
+        private string RegName = @"WaitToKillAppTimeout";
+
+        #region ICorrespondenceOS メンバ
+
+        public List<OS> CorrespondenceOSList { get; set; }
+
+        #endregion
+
+        public WaitToKillAppTimeoutDefaultStrategy()
+        {
+            List<OS> lstOS = new List<OS>();
+            lstOS.Add(OS.Windows7);
+            lstOS.Add(OS.Windows7_64bit);
+            lstOS.Add(OS.WindowsVista);
+            lstOS.Add(OS.WindowsVista_64bit);
+
+            this.CorrespondenceOSList = lstOS;
+            
+        } 
+
+
+
+        #region IWaitToKillAppTimeoutStrategy メンバ
+
+        /// <summary>
+        /// CreateSubKey opens the key writable, creating it if missing; an int argument is stored
+        /// as REG_DWORD, replacing a string-typed value of the same name.
+        /// </summary>
+        public void Write(int i)
+        {
+            RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop"); 
+            rk.SetValue(RegName, i);
+        }
+
+        public WFRegistry Read()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop"); 
+            // GetValue yields 20000 when the value is absent; a present value comes back in its
+            // stored type, string or int.
+            return new WFRegistry(@"HKEY_CURRENT_USER\Control Panel\Desktop", RegName, rk.GetValue(RegName, 20000), RegistryValueKind.DWord, RegOperation.Update);
+        }
+
+        #endregion
+
+        #region IControl メンバ
+
+        /// <summary>
+        /// Must run before Apply, because the single entry is a snapshot of the current value.
+        /// </summary>
+        public List<WFRegistry> BackUp()
+        {
+
+            List<WFRegistry> lst = new List<WFRegistry>();
+            lst.Add(this.Read());
+
+            return lst;
+
+
+        }
+
+        #endregion
+
+    }
+}
