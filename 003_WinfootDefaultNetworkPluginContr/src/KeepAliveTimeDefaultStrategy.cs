@@ -52,7 +52,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // A missing key makes OpenSubKey return null and the next line throw; a missing value
             // reads as 0.
             RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
-            return new WFRegistry(@"HKEY LOCAL MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, regKey.GetValue(RegName, (int)0), RegistryValueKind.DWord, RegOperation.Read);
+            return new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, regKey.GetValue(RegName, (int)0), RegistryValueKind.DWord, RegOperation.Read);
         }
 
         /// <summary>

@@ -11,10 +11,9 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
     public class PerformRouterDiscoveryDefaultStrategy:ICorrespondenceOS,IPerformRouterDiscoveryStrategy
     {
         /// <summary>
-        /// The registry value name is taken from this field, not from the class name; Read, Write
-        /// and BackUp all use it.
+        /// The registry value name; Read, Write and BackUp all use it.
         /// </summary>
-        private string RegName = "DisableIPSourceRouting";
+        private string RegName = "PerformRouterDiscovery";
         public PerformRouterDiscoveryDefaultStrategy()
         {
             // Applicable versions for this strategy.
@@ -40,7 +39,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // OpenSubKey yields null for a missing key, which makes the next line throw.
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
             // A missing value is returned as 0.
-            return new WFRegistry(@"HKEY LOCAL MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.RO_ENABLED);
+            return new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.RO_ENABLED);
         }
 
         public List<WFRegistry> BackUp()

@@ -39,7 +39,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // OpenSubKey returns null if the key is absent; the read then fails on rk.
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
             // A missing value reads as 0, so an unset entry and an explicit 0 look the same.
-            return new WFRegistry(@"HKEY LOCAL MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.RO_ENABLED);
+            return new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.RO_ENABLED);
         }
 
         public List<WFRegistry> BackUp()

@@ -72,10 +72,10 @@ namespace Winfoot_7.Class
                                 IPlugin plug = (IPlugin)tmpDLLAsm.CreateInstance(tmpType.FullName);
 
                                 //まずはプラグインを登録
-                                ControllerManager.PluginController.ControlList.Add(plug.GetControl());
+                                ControllerManager.PluginController.ControlList.Add((Control)plug.GetControl());
 
                                 //メニューを作る
-                                menuList.Add(new WinfootMenuItem(plug.Icon, plug.PluginName, new PluginShowStrategy(this.PluginOwner, plug.GetControl())));
+                                menuList.Add(new WinfootMenuItem(plug.Icon, plug.PluginName, new PluginShowStrategy(this.PluginOwner, (Control)plug.GetControl())));
                             }
                         }
                     }

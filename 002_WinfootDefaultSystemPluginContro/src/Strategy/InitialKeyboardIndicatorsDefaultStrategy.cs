@@ -49,7 +49,7 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 			RegistryKey key = Registry.Users.OpenSubKey(".DEFAULT\\Control Panel\\Keyboard");
 			// A missing value reads as the int 0, which the controller's ToString step turns into
 			// "0" and shows as unchecked.
-			return new WFRegistry("HKEY_USERS\\.DEFAULT\\Control Panel\\Keyboard", RegName, key.GetValue(RegName, 0), RegistryValueKind.String, RegOperation.CREATE);
+			return new WFRegistry("HKEY_USERS\\.DEFAULT\\Control Panel\\Keyboard", RegName, key.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.CREATE);
 		}
 		
 		/// <summary>

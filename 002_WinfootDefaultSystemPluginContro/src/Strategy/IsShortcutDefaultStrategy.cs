@@ -46,9 +46,8 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
             }
             else
             {
-                // DeleteValue(name) throws ArgumentException when the value is absent, so this
-                // branch expects it to exist.
-                rk.DeleteValue(RegName);
+                // A value that is already gone is ignored.
+                rk.DeleteValue(RegName, false);
             }
         }
 
@@ -58,9 +57,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
             // Presence is reported via RegOperation, Update if the value exists and Create if not;
             // Value is empty in both cases.
             if (rk.GetValue(RegName) != null)
-                return new WFRegistry(@"HKEY_CLASSES_ROOT\lnkfile", RegName, "", RegistryValueKind.DWord, RegOperation.Update);
+                return new WFRegistry(@"HKEY_CLASSES_ROOT\lnkfile", RegName, "", RegistryValueKind.String, RegOperation.Update);
             else
-                return new WFRegistry(@"HKEY_CLASSES_ROOT\lnkfile", RegName, "", RegistryValueKind.DWord, RegOperation.Create);
+                return new WFRegistry(@"HKEY_CLASSES_ROOT\lnkfile", RegName, "", RegistryValueKind.String, RegOperation.Create);
 
             
         }

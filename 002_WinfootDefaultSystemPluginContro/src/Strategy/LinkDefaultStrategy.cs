@@ -1,3 +1,4 @@
+using System;
 using Microsoft.Win32;
 using System.Collections.Generic;
 using Winfoot_7_SDK;
@@ -47,9 +48,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 		public Winfoot_7_SDK.WFRegistry Read()
 		{
 			RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer");
-			// The fallback 503316480 equals 0x1E000000 but arrives as an int, not a byte array, so
-			// LinkController checks the box when the value is missing.
-			return new WFRegistry("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer", RegName, key.GetValue(RegName, 503316480), RegistryValueKind.DWord, RegOperation.CREATE);
+			// The fallback is the four bytes of 503316480 (0x1E000000), so LinkController checks the
+			// box when the value is missing.
+			return new WFRegistry("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer", RegName, key.GetValue(RegName, BitConverter.GetBytes(503316480)), RegistryValueKind.Binary, RegOperation.CREATE);
 		}
 		
 		/// <summary>

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using Winfoot_7_SDK;
+
+namespace WinfootDefaultSystemPlugin.Controls.Strategy
+{
+    public interface IThumbnailSizeStrategy
+    {
+        //レジストリ書き込み
+        void Write(int i);
+
+        //レジストリ読み取り
+        WFRegistry Read();
+
+        //現在のレジストリをバックアップする
+        List<WFRegistry> BackUp();
+    }
+}

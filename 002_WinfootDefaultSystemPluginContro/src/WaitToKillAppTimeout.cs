@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+using Winfoot_7_SDK;
+
+using WinfootDefaultSystemPlugin.Controls.Strategy;
+
+namespace WinfootDefaultSystemPlugin.Controls
+{
+    public partial class WaitToKillAppTimeout : UserControl , IControl , ICorrespondenceOS
+    {
+        /// <summary>
+        /// Built in the Load handler, so it is null until the control has loaded.
+        /// </summary>
+        private WaitToKillAppTimeoutController waitToKillAppTimeoutController;
+
+
+        public List<Winfoot_7_SDK.OS> CorrespondenceOSList { get; set; }
+
+        public WaitToKillAppTimeout()
+        {
+            InitializeComponent();
+
+            List<OS> lstOS = new List<OS>();
+            lstOS.Add(OS.Windows7);
+            lstOS.Add(OS.Windows7_64bit);
+            lstOS.Add(OS.WindowsVista);
+            lstOS.Add(OS.WindowsVista_64bit);
+
+            this.CorrespondenceOSList = lstOS;
+
+        }
+
+        private void groupBox1_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                UserHelp uh = new UserHelp(new Uri("http://www.google.co.jp/"));
+                uh.Show();
+            }
+        }
+
+        public void SetMenuShowDelayValue(int i)
+        {
+            this.textBox1.Text = i.ToString();
+        }
+
+        /// <summary>
+        /// Empty or non-numeric text throws FormatException, so Apply fails on such input.
+        /// </summary>
+        public int GetMenuShowDelayValue()
+        {
+            return Convert.ToInt32(this.textBox1.Text);
+        }
+
+        #region IControl メンバ
+
+        public void Apply()
+        {
+            this.waitToKillAppTimeoutController.Write();
+        }
+
+        public List<WFRegistry> BackUp()
+        {
+            return this.waitToKillAppTimeoutController.BackUp();
+        }
+
+        #endregion
+
+        private void WaitToKillAppTimeout_Load(object sender, EventArgs e)
+        {
+
+            WFUtillity wfUtil = new WFUtillity();
+
+            this.waitToKillAppTimeoutController = new WaitToKillAppTimeoutController(this, (IWaitToKillAppTimeoutStrategy)wfUtil.GetCorrespondenceInstance(new List<ICorrespondenceOS>() { new WaitToKillAppTimeoutDefaultStrategy() }));
+
+
+            this.waitToKillAppTimeoutController.Read();
+
+        }
+
+
+    }
+}

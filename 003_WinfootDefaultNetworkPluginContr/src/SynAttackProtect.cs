@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Winfoot_7_SDK;
+using WinfootDefaultNetworkPlugin.Controls.Strategy;
+
+namespace WinfootDefaultNetworkPlugin.Controls
+{
+	public partial class SynAttackProtect : UserControl, IControl, ICorrespondenceOS
+	{
+		private SynAttackProtectController synAttackProtectController;
+		public List<Winfoot_7_SDK.OS> CorrespondenceOSList {get; set;}
+		
+		public SynAttackProtect()
+		{
+			InitializeComponent();
+			
+			//対応OSリスト
+			var osList = new List<Winfoot_7_SDK.OS>();
+			osList.Add(Winfoot_7_SDK.OS.WindowsVista);
+			osList.Add(Winfoot_7_SDK.OS.Windows7);
+			osList.Add(Winfoot_7_SDK.OS.Windows8);
+			osList.Add(Winfoot_7_SDK.OS.WindowsNT);
+			
+			CorrespondenceOSList = osList;
+		}
+		
+		void groupBox1_MouseClick(object sender, MouseEventArgs e)
+		{
+			// Right-clicks on the group box open help, but clicks that land on the text box or
+			// label do not.
+			if( e.Button == MouseButtons.Right ){
+				UserHelp helpWindow = new UserHelp( new Uri("http://www.google.co.jp/") );
+				helpWindow.Show();
+			}
+		}
+		
+		/// <summary>
+		/// 引数のint値をテキストボックスへ反映する。
+		/// </summary>
+		/// <param name="i">設定値</param>
+		public void SetSynAttackProtectValue(int i)
+		{
+			textBox1.Text = i.ToString();
+		}
+		
+		/// <summary>
+		/// テキストボックスの値をint値で返す。
+		/// </summary>
+		/// <returns>設定値</returns>
+		public int GetSynAttackProtectValue()
+		{
+			// Empty or non-numeric text throws FormatException and values beyond the int range
+			// throw OverflowException, so Apply fails on such input.
+			return Convert.ToInt32(textBox1.Text);
+		}
+		
+		/// <summary>
+		/// レジストリ書き込み。
+		/// </summary>
+		public void Apply()
+		{
+			// Relies on the controller built in the Load handler; calling Apply or BackUp before
+			// the control loads finds it null.
+			synAttackProtectController.Write();
+		}
+		
+		/// <summary>
+		/// バックアップ。
+		/// </summary>
+		public List<Winfoot_7_SDK.WFRegistry> BackUp()
+		{
+			return synAttackProtectController.BackUp();
+		}
+		
+		void SynAttackProtect_Load(object sender, EventArgs e)
+		{
+			var controller = new WFUtillity();
+			synAttackProtectController = new Strategy.SynAttackProtectController( this, (Strategy.ISynAttackProtectStrategy)controller.GetCorrespondenceInstance(
+				new List<ICorrespondenceOS>
+				{
+					//ここに対応OSストラテジをずらずらっと書く。
+					new Strategy.SynAttackProtectDefaultStrategy(),
+				}));
+			synAttackProtectController.Read();
+		}
+	}
+}

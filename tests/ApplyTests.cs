@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Winfoot_7.Class;
+using Winfoot_7_SDK;
+using Xunit;
+
+namespace Winfoot_7.Tests
+{
+    public class ApplyTests
+    {
+        static string Show(object value)
+        {
+            return value is byte[] ? BitConverter.ToString((byte[])value) : value?.ToString();
+        }
+
+        [Fact]
+        public void ApplyWritesABackupThatRestorationPutsBack()
+        {
+            string file = Path.GetTempFileName();
+            Host.SetBefore();
+            using (MainForm form = Host.Open())
+            {
+                // Both panels loaded with the form; change every setting in them.
+                Control area = form.Controls["panel1"];
+                foreach (string name in Host.Places.Keys)
+                {
+                    Control setting = Host.Setting(area, name);
+                    if (setting.Controls.Find("checkBox1", true).Any()) Host.Box(area, name).Checked = !Host.Box(area, name).Checked;
+                    else Host.Text(area, name).Text = (int.Parse(Host.Text(area, name).Text) + 1).ToString();
+                }
+
+                var apply = (ApplyStrategy)((WinfootMenuItem)form.ControllerManager.MenuController.RootMenu[1]).strategy;
+                apply.Apply(file);
+            }
+            foreach (string name in Host.Places.Keys)
+            {
+                Assert.True(Show(Host.Before[name]) != Show(Host.Get(name)), name);
+            }
+
+            List<WFRegistry> backUp;
+            using (StreamReader reader = new StreamReader(file))
+            {
+                backUp = (List<WFRegistry>)new XmlSerializer(typeof(List<WFRegistry>)).Deserialize(reader);
+            }
+            File.Delete(file);
+            backUp.ForEach(Host.Restore);
+            foreach (string name in Host.Places.Keys)
+            {
+                Assert.True(Show(Host.Before[name]) == Show(Host.Get(name)), name);
+            }
+        }
+    }
+}
