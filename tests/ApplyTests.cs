@@ -14,7 +14,7 @@ namespace Winfoot_7.Tests
     {
         static string Show(object value)
         {
-            return value is byte[] ? BitConverter.ToString((byte[])value) : value?.ToString();
+            return value is byte[] ? BitConverter.ToString((byte[])value) : value?.GetType().Name + value;
         }
 
         [Fact]

@@ -106,7 +106,7 @@ namespace Winfoot_7.Tests
             { "ClearRecentDocsOnExit", 1 }, { "EncryptionContextMenu", 1 }, { "ForceCopyAclwithFile", 1 },
             { "ForegroundFlashCount", 7 }, { "ForegroundLockTimeout", 200000 }, { "HungAppTimeout", 4000 },
             { "InitialKeyboardIndicators", "2" }, { "IsShortcut", null }, { "Link", new byte[4] }, { "MinAnimate", "0" },
-            { "TaskbarGroupSize", 5 }, { "ThumbnailSize", 120 }, { "WaitToKillAppTimeout", 12000 },
+            { "TaskbarGroupSize", 5 }, { "ThumbnailSize", 120 }, { "WaitToKillAppTimeout", "12000" },
             { "DisableIPSourceRouting", 2 }, { "EnableDeadGWDetect", 1 }, { "KeepAliveTime", 7200000 }, { "NoNameReleaseOnDemand", 1 },
             { "PerformRouterDiscovery", 0 }, { "QueryIpMatching", 1 }, { "SynAttackProtect", 2 },
         };

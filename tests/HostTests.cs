@@ -58,6 +58,7 @@ namespace Winfoot_7.Tests
                 Assert.Null(Host.Get(hive.Value, "WinfootTest", "v"));
                 Host.Restore(new WFRegistry(path, "v", null, RegistryValueKind.DWord, RegOperation.DeleteKey));
                 Assert.Null(hive.Value.OpenSubKey("WinfootTest"));
+                Host.Restore(new WFRegistry(path, "v", null, RegistryValueKind.DWord, RegOperation.DeleteKey));
             }
 
             Host.Restore(new WFRegistry(@"HKCU\WinfootTest", "v", 5, RegistryValueKind.DWord, RegOperation.EditValue));

@@ -43,7 +43,7 @@ namespace Winfoot_7.Tests
             Assert.Equal(0, Host.Get("ClearRecentDocsOnExit"));
             Assert.Equal(0, Host.Get("EncryptionContextMenu"));
             Assert.Equal(0, Host.Get("ForceCopyAclwithFile"));
-            Assert.Equal(0, Host.Get("InitialKeyboardIndicators"));
+            Assert.Equal("0", Host.Get("InitialKeyboardIndicators"));
             Assert.Equal("", Host.Get("IsShortcut"));
             Assert.Equal(BitConverter.GetBytes(0x1E000000), Host.Get("Link"));
             Assert.Equal("1", Host.Get("MinAnimate"));
@@ -52,7 +52,7 @@ namespace Winfoot_7.Tests
             Assert.Equal(3000, Host.Get("HungAppTimeout"));
             Assert.Equal(6, Host.Get("TaskbarGroupSize"));
             Assert.Equal(150, Host.Get("ThumbnailSize"));
-            Assert.Equal(15000, Host.Get("WaitToKillAppTimeout"));
+            Assert.Equal("15000", Host.Get("WaitToKillAppTimeout"));
         }
 
         [Theory]
@@ -67,6 +67,20 @@ namespace Winfoot_7.Tests
                 ((IControl)Host.OpenPlugin(form, "WFシステム")).Apply();
             }
             Assert.Equal(present, Host.Get("IsShortcut") != null);
+        }
+
+        // Windows 8 sets the high bit; the NumLock bit is 2.
+        [Theory]
+        [InlineData("2147483648", false)]
+        [InlineData("2147483650", true)]
+        public void PanelLoadsKeyboardIndicatorsWithTheHighBit(string value, bool numLock)
+        {
+            Host.SetBefore();
+            Host.Set("InitialKeyboardIndicators", value);
+            using (MainForm form = Host.Open())
+            {
+                Assert.Equal(numLock, Host.Box(Host.OpenPlugin(form, "WFシステム"), "InitialKeyboardIndicators").Checked);
+            }
         }
     }
 }

@@ -41,12 +41,13 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
         #region interface DefaultStrategyメンバ
         /// <summary>
         /// CreateSubKey opens the key or creates it if absent, so a write never fails for a missing
-        /// key; the key handle is not disposed here.
+        /// key; the key handle is closed after the write.
         /// </summary>
         public void Write(int num)
         {
             RegistryKey regKey = Registry.LocalMachine.CreateSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
             regKey.SetValue(RegName, (int)num, RegistryValueKind.DWord);
+            regKey.Close();
         }
 
         public WFRegistry Read()
@@ -54,7 +55,9 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // OpenSubKey returns null when the key is absent, and the next line then throws; a
             // missing value alone yields the default 0.
             RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
-            return new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, regKey.GetValue(RegName, (int)0), RegistryValueKind.DWord, RegOperation.Read);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, regKey.GetValue(RegName, (int)0), RegistryValueKind.DWord, RegOperation.Read);
+            regKey.Close();
+            return wfRegistry;
         }
 
         /// <summary>

@@ -31,6 +31,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // absent.
             RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters");
             rk.SetValue(RegName, num, RegistryValueKind.DWord);
+            rk.Close();
         }
 
         public WFRegistry Read()
@@ -38,8 +39,10 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // If the key does not exist, rk is null and the following GetValue throws.
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters");
             // An absent value becomes 0, indistinguishable from a stored 0.
-            return new WFRegistry(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Services\Tcpip\Parameters",
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Services\Tcpip\Parameters",
                 RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.RO_ENABLED);
+            rk.Close();
+            return wfRegistry;
         }
 
         public List<WFRegistry> BackUp()

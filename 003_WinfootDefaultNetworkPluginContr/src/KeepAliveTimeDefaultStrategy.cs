@@ -45,6 +45,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
         {
             RegistryKey regKey = Registry.LocalMachine.CreateSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
             regKey.SetValue(RegName, (int)num, RegistryValueKind.DWord);
+            regKey.Close();
         }
 
         public WFRegistry Read()
@@ -52,7 +53,9 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // A missing key makes OpenSubKey return null and the next line throw; a missing value
             // reads as 0.
             RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
-            return new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, regKey.GetValue(RegName, (int)0), RegistryValueKind.DWord, RegOperation.Read);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, regKey.GetValue(RegName, (int)0), RegistryValueKind.DWord, RegOperation.Read);
+            regKey.Close();
+            return wfRegistry;
         }
 
         /// <summary>

@@ -31,6 +31,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // missing.
             RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters");
             rk.SetValue(RegName, num, RegistryValueKind.DWord);
+            rk.Close();
         }
 
         public WFRegistry Read()
@@ -39,7 +40,9 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // absent.
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Services\Tcpip\Parameters");
             // GetValue defaults to 0, so an absent value is reported as 0.
-            return new WFRegistry(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Services\Tcpip\Parameters", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.RO_ENABLED);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Services\Tcpip\Parameters", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.RO_ENABLED);
+            rk.Close();
+            return wfRegistry;
         }
 
         public List<WFRegistry> BackUp()

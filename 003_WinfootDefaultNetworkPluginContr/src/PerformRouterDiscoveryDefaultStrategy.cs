@@ -32,6 +32,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // Needs administrator rights; the key is created if missing.
             RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
             rk.SetValue(RegName, num, RegistryValueKind.DWord);
+            rk.Close();
         }
 
         public WFRegistry Read()
@@ -39,7 +40,9 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // OpenSubKey yields null for a missing key, which makes the next line throw.
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
             // A missing value is returned as 0.
-            return new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.RO_ENABLED);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.RO_ENABLED);
+            rk.Close();
+            return wfRegistry;
         }
 
         public List<WFRegistry> BackUp()

@@ -40,12 +40,13 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
         #region interface DefaultStrategyメンバ
         /// <summary>
         /// CreateSubKey creates the Dnscache parameters key if it is absent, so the write goes
-        /// through; the handle is left open.
+        /// through; the handle is closed after it.
         /// </summary>
         public void Write(int num)
         {
             RegistryKey regKey = Registry.LocalMachine.CreateSubKey(@"System\CurrentControlSet\Services\Dnscache\Parameters");
             regKey.SetValue(RegName, (int)num, RegistryValueKind.DWord);
+            regKey.Close();
         }
 
         public WFRegistry Read()
@@ -53,7 +54,9 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // OpenSubKey gives null if the key is absent, which makes the next line throw; an
             // absent value reads as 0.
             RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\Dnscache\Parameters");
-            return new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Dnscache\Parameters", RegName, regKey.GetValue(RegName, (int)0), RegistryValueKind.DWord, RegOperation.Read);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Dnscache\Parameters", RegName, regKey.GetValue(RegName, (int)0), RegistryValueKind.DWord, RegOperation.Read);
+            regKey.Close();
+            return wfRegistry;
         }
 
         /// <summary>

@@ -32,6 +32,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // so this fails without elevation.
             RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
             rk.SetValue(RegName, num, RegistryValueKind.DWord);
+            rk.Close();
         }
 
         public WFRegistry Read()
@@ -39,7 +40,9 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // OpenSubKey returns null if the key is absent; the read then fails on rk.
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
             // A missing value reads as 0, so an unset entry and an explicit 0 look the same.
-            return new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.RO_ENABLED);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.RO_ENABLED);
+            rk.Close();
+            return wfRegistry;
         }
 
         public List<WFRegistry> BackUp()

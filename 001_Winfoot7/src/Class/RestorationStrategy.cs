@@ -23,10 +23,16 @@ namespace Winfoot_7.Class
                 System.Xml.XmlTextReader readFile = new System.Xml.XmlTextReader(dialog.FileName);
                 // With no resolver, external DTDs and entities named in the file are not fetched.
                 readFile.XmlResolver = null;
-                List<WFRegistry> wfRegistryList = (List<WFRegistry>)importer.Deserialize(readFile);
-                // The reader is closed only on success. If Deserialize throws, this line is
-                // skipped.
-                readFile.Close();
+                List<WFRegistry> wfRegistryList;
+                try
+                {
+                    wfRegistryList = (List<WFRegistry>)importer.Deserialize(readFile);
+                }
+                finally
+                {
+                    // The reader is closed whether or not Deserialize throws.
+                    readFile.Close();
+                }
 
                 // Entries are not applied as one transaction. If entry N throws, entries before it
                 // stay applied and the rest are not attempted.
@@ -62,10 +68,16 @@ namespace Winfoot_7.Class
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_CLASSES_ROOT\\", ""));
-                //パスと値をセットする
-                subKey.SetValue(wfRegistry.Name, wfRegistry.Value, wfRegistry.RegistryValueKind);
-                //作成したサブキーを閉じる
-                subKey.Close();
+                try
+                {
+                    //パスと値をセットする
+                    subKey.SetValue(wfRegistry.Name, wfRegistry.Value, wfRegistry.RegistryValueKind);
+                }
+                finally
+                {
+                    //作成したサブキーを閉じる
+                    subKey.Close();
+                }
             }
 
             /// <summary>
@@ -76,29 +88,35 @@ namespace Winfoot_7.Class
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_CLASSES_ROOT\\", ""));
-                //パスと値を削除する
-                subKey.DeleteValue(wfRegistry.Name, false);
-                //作成したサブキーを閉じる
-                subKey.Close();
+                try
+                {
+                    //パスと値を削除する
+                    subKey.DeleteValue(wfRegistry.Name, false);
+                }
+                finally
+                {
+                    //作成したサブキーを閉じる
+                    subKey.Close();
+                }
             }
 
             /// <summary>
-            /// Only ensures the key exists. No value is written and the returned handle is not
-            /// closed.
+            /// Only ensures the key exists. No value is written.
             /// </summary>
             public void KeyWrite(WFRegistry wfRegistry)
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_CLASSES_ROOT\\", ""));
+                //作成したサブキーを閉じる
+                subKey.Close();
             }
 
             /// <summary>
-            /// Deletes the key and all its subkeys. A missing key makes DeleteSubKeyTree throw
-            /// ArgumentException.
+            /// Deletes the key and all its subkeys. A key that is already gone is ignored.
             /// </summary>
             public void KeyDel(WFRegistry wfRegistry)
             {
-                Microsoft.Win32.Registry.ClassesRoot.DeleteSubKeyTree(Regex.Replace(wfRegistry.Path, @"^HKEY_CLASSES_ROOT\\", ""));
+                Microsoft.Win32.Registry.ClassesRoot.DeleteSubKeyTree(Regex.Replace(wfRegistry.Path, @"^HKEY_CLASSES_ROOT\\", ""), false);
             }
         }
 
@@ -117,31 +135,45 @@ namespace Winfoot_7.Class
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_CURRENT_USER\\", ""));
-                //パスと値をセットする
-                subKey.SetValue(wfRegistry.Name, wfRegistry.Value, wfRegistry.RegistryValueKind);
-                //作成したサブキーを閉じる
-                subKey.Close();
+                try
+                {
+                    //パスと値をセットする
+                    subKey.SetValue(wfRegistry.Name, wfRegistry.Value, wfRegistry.RegistryValueKind);
+                }
+                finally
+                {
+                    //作成したサブキーを閉じる
+                    subKey.Close();
+                }
             }
 
             public void ValueDel(WFRegistry wfRegistry)
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_CURRENT_USER\\", ""));
-                //パスと値を削除する
-                subKey.DeleteValue(wfRegistry.Name, false);
-                //作成したサブキーを閉じる
-                subKey.Close();
+                try
+                {
+                    //パスと値を削除する
+                    subKey.DeleteValue(wfRegistry.Name, false);
+                }
+                finally
+                {
+                    //作成したサブキーを閉じる
+                    subKey.Close();
+                }
             }
 
             public void KeyWrite(WFRegistry wfRegistry)
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_CURRENT_USER\\", ""));
+                //作成したサブキーを閉じる
+                subKey.Close();
             }
 
             public void KeyDel(WFRegistry wfRegistry)
             {
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(Regex.Replace(wfRegistry.Path, @"^HKEY_CURRENT_USER\\", ""));
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(Regex.Replace(wfRegistry.Path, @"^HKEY_CURRENT_USER\\", ""), false);
             }
         }
 
@@ -159,31 +191,45 @@ namespace Winfoot_7.Class
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_LOCAL_MACHINE\\", ""));
-                //パスと値をセットする
-                subKey.SetValue(wfRegistry.Name, wfRegistry.Value, wfRegistry.RegistryValueKind);
-                //作成したサブキーを閉じる
-                subKey.Close();
+                try
+                {
+                    //パスと値をセットする
+                    subKey.SetValue(wfRegistry.Name, wfRegistry.Value, wfRegistry.RegistryValueKind);
+                }
+                finally
+                {
+                    //作成したサブキーを閉じる
+                    subKey.Close();
+                }
             }
 
             public void ValueDel(WFRegistry wfRegistry)
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_LOCAL_MACHINE\\", ""));
-                //パスと値を削除する
-                subKey.DeleteValue(wfRegistry.Name, false);
-                //作成したサブキーを閉じる
-                subKey.Close();
+                try
+                {
+                    //パスと値を削除する
+                    subKey.DeleteValue(wfRegistry.Name, false);
+                }
+                finally
+                {
+                    //作成したサブキーを閉じる
+                    subKey.Close();
+                }
             }
 
             public void KeyWrite(WFRegistry wfRegistry)
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_LOCAL_MACHINE\\", ""));
+                //作成したサブキーを閉じる
+                subKey.Close();
             }
 
             public void KeyDel(WFRegistry wfRegistry)
             {
-                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(Regex.Replace(wfRegistry.Path, @"^HKEY_LOCAL_MACHINE\\", ""));
+                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(Regex.Replace(wfRegistry.Path, @"^HKEY_LOCAL_MACHINE\\", ""), false);
             }
         }
 
@@ -202,31 +248,45 @@ namespace Winfoot_7.Class
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.Users.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_USERS\\", ""));
-                //パスと値をセットする
-                subKey.SetValue(wfRegistry.Name, wfRegistry.Value, wfRegistry.RegistryValueKind);
-                //作成したサブキーを閉じる
-                subKey.Close();
+                try
+                {
+                    //パスと値をセットする
+                    subKey.SetValue(wfRegistry.Name, wfRegistry.Value, wfRegistry.RegistryValueKind);
+                }
+                finally
+                {
+                    //作成したサブキーを閉じる
+                    subKey.Close();
+                }
             }
 
             public void ValueDel(WFRegistry wfRegistry)
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.Users.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_USERS\\", ""));
-                //パスと値を削除する
-                subKey.DeleteValue(wfRegistry.Name, false);
-                //作成したサブキーを閉じる
-                subKey.Close();
+                try
+                {
+                    //パスと値を削除する
+                    subKey.DeleteValue(wfRegistry.Name, false);
+                }
+                finally
+                {
+                    //作成したサブキーを閉じる
+                    subKey.Close();
+                }
             }
 
             public void KeyWrite(WFRegistry wfRegistry)
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.Users.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_USERS\\", ""));
+                //作成したサブキーを閉じる
+                subKey.Close();
             }
 
             public void KeyDel(WFRegistry wfRegistry)
             {
-                Microsoft.Win32.Registry.Users.DeleteSubKeyTree(Regex.Replace(wfRegistry.Path, @"^HKEY_USERS\\", ""));
+                Microsoft.Win32.Registry.Users.DeleteSubKeyTree(Regex.Replace(wfRegistry.Path, @"^HKEY_USERS\\", ""), false);
             }
         }
 
@@ -244,31 +304,45 @@ namespace Winfoot_7.Class
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.CurrentConfig.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_CURRENT_CONFIG\\", ""));
-                //パスと値をセットする
-                subKey.SetValue(wfRegistry.Name, wfRegistry.Value, wfRegistry.RegistryValueKind);
-                //作成したサブキーを閉じる
-                subKey.Close();
+                try
+                {
+                    //パスと値をセットする
+                    subKey.SetValue(wfRegistry.Name, wfRegistry.Value, wfRegistry.RegistryValueKind);
+                }
+                finally
+                {
+                    //作成したサブキーを閉じる
+                    subKey.Close();
+                }
             }
 
             public void ValueDel(WFRegistry wfRegistry)
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.CurrentConfig.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_CURRENT_CONFIG\\", ""));
-                //パスと値を削除する
-                subKey.DeleteValue(wfRegistry.Name, false);
-                //作成したサブキーを閉じる
-                subKey.Close();
+                try
+                {
+                    //パスと値を削除する
+                    subKey.DeleteValue(wfRegistry.Name, false);
+                }
+                finally
+                {
+                    //作成したサブキーを閉じる
+                    subKey.Close();
+                }
             }
 
             public void KeyWrite(WFRegistry wfRegistry)
             {
                 //サブキーを開く
                 Microsoft.Win32.RegistryKey subKey = Microsoft.Win32.Registry.CurrentConfig.CreateSubKey(Regex.Replace(wfRegistry.Path, @"^HKEY_CURRENT_CONFIG\\", ""));
+                //作成したサブキーを閉じる
+                subKey.Close();
             }
 
             public void KeyDel(WFRegistry wfRegistry)
             {
-                Microsoft.Win32.Registry.CurrentConfig.DeleteSubKeyTree(Regex.Replace(wfRegistry.Path, @"^HKEY_CURRENT_CONFIG\\", ""));
+                Microsoft.Win32.Registry.CurrentConfig.DeleteSubKeyTree(Regex.Replace(wfRegistry.Path, @"^HKEY_CURRENT_CONFIG\\", ""), false);
             }
         }
 

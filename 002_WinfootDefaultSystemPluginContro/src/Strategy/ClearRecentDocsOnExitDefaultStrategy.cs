@@ -43,13 +43,16 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
         {
             RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\Explorer"); 
             rk.SetValue(RegName, i);
+            rk.Close();
         }
 
         public WFRegistry Read()
         {
             RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\Explorer"); 
             // An absent value reads as 0, the same as an explicit 0.
-            return new WFRegistry(@"HKEY_LOCAL_MACHINE\Software\Microsoft\Windows\CurrentVersion\Policies\Explorer", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.Update);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\Software\Microsoft\Windows\CurrentVersion\Policies\Explorer", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.Update);
+            rk.Close();
+            return wfRegistry;
         }
 
         #endregion

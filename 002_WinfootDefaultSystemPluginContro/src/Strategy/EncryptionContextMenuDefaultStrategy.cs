@@ -37,6 +37,7 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 			RegistryKey key = Registry.LocalMachine.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced");
 			// An int passed to SetValue without a kind is stored as a DWORD.
 			key.SetValue(RegName, i);
+			key.Close();
 		}
 		
 		/// <summary>
@@ -46,7 +47,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 		{
 			RegistryKey key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced");
 			// A missing value reads as 0, which the controller shows as unchecked.
-			return new WFRegistry("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", RegName, key.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.CREATE);
+			WFRegistry wfRegistry = new WFRegistry("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", RegName, key.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.CREATE);
+			key.Close();
+			return wfRegistry;
 		}
 		
 		/// <summary>

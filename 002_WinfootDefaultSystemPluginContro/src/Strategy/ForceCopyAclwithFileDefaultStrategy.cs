@@ -42,13 +42,16 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\Explorer"); 
             rk.SetValue(RegName, i);
+            rk.Close();
         }
 
         public WFRegistry Read()
         {
             RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Policies\Explorer"); 
-            // An absent value reads as 0, the same as an explicit 0.
-            return new WFRegistry(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Policies\Explorer", RegName, rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.Update);
+            // An absent key or value reads as 0, the same as an explicit 0.
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Policies\Explorer", RegName, (rk == null) ? 0 : rk.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.Update);
+            if (rk != null) rk.Close();
+            return wfRegistry;
         }
 
         #endregion

@@ -45,13 +45,17 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop"); 
             rk.SetValue(RegName, i);
+            rk.Close();
         }
 
         public WFRegistry Read()
         {
             RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop"); 
-            // When the value is absent, GetValue falls back to 20000, which the panel then shows.
-            return new WFRegistry(@"HKEY_CURRENT_USER\Control Panel\Desktop", RegName, rk.GetValue(RegName, 20000), RegistryValueKind.DWord, RegOperation.Update);
+            // When the value is absent, GetValue falls back to 7, the Windows default, which the
+            // panel then shows.
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_CURRENT_USER\Control Panel\Desktop", RegName, rk.GetValue(RegName, 7), RegistryValueKind.DWord, RegOperation.Update);
+            rk.Close();
+            return wfRegistry;
         }
 
         #endregion

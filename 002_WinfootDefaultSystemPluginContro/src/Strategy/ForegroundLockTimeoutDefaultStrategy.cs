@@ -45,13 +45,16 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop"); 
             rk.SetValue(RegName, i);
+            rk.Close();
         }
 
         public WFRegistry Read()
         {
             RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop"); 
             // When the value is absent, GetValue falls back to 90, which the panel then shows.
-            return new WFRegistry(@"HKEY_CURRENT_USER\Control Panel\Desktop", RegName, rk.GetValue(RegName, 90), RegistryValueKind.DWord, RegOperation.Update);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_CURRENT_USER\Control Panel\Desktop", RegName, rk.GetValue(RegName, 90), RegistryValueKind.DWord, RegOperation.Update);
+            rk.Close();
+            return wfRegistry;
         }
 
         #endregion

@@ -35,6 +35,7 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 			RegistryKey key = Registry.CurrentUser.CreateSubKey("Control Panel\\Desktop");
 			// An int passed without a kind is stored as a DWORD.
 			key.SetValue(RegName, i);
+			key.Close();
 		}
 		
 		/// <summary>
@@ -45,7 +46,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 			RegistryKey key = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop");
 			// A missing value reads as 5000; the controller converts whatever comes back with
 			// Convert.ToInt32.
-			return new WFRegistry("HKEY_CURRENT_USER\\Control Panel\\Desktop", RegName, key.GetValue(RegName, 5000), RegistryValueKind.DWord, RegOperation.CREATE);
+			WFRegistry wfRegistry = new WFRegistry("HKEY_CURRENT_USER\\Control Panel\\Desktop", RegName, key.GetValue(RegName, 5000), RegistryValueKind.DWord, RegOperation.CREATE);
+			key.Close();
+			return wfRegistry;
 		}
 		
 		/// <summary>

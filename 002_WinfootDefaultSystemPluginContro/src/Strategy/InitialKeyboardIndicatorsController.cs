@@ -18,8 +18,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 		public void Read()
 		{
 			// Calling ToString first lets both a stored string such as "2" and a stored number
-			// parse, while non-numeric text throws FormatException. Only 2 checks the box.
-			InitialKeyboardIndicators.SetInitialKeyboardIndicatorsState((Convert.ToInt32(Strategy.Read().Value.ToString()) == 2) ? true : false);
+			// parse, while non-numeric text throws FormatException. It is read as 64 bits, so
+			// Windows 8's 2147483648 fits; the NumLock bit, 2, checks the box.
+			InitialKeyboardIndicators.SetInitialKeyboardIndicatorsState(((Convert.ToInt64(Strategy.Read().Value.ToString()) & 2) == 2) ? true : false);
 		}
 		
 		public void Write()

@@ -38,7 +38,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 			// HKEY_USERS\.DEFAULT holds the settings used at the logon screen, and writing there
 			// normally requires administrator rights.
 			RegistryKey key = Registry.Users.CreateSubKey(".DEFAULT\\Control Panel\\Keyboard");
-			key.SetValue(RegName, i);
+			// Windows keeps this setting as a REG_SZ such as "2".
+			key.SetValue(RegName, i.ToString(), RegistryValueKind.String);
+			key.Close();
 		}
 		
 		/// <summary>
@@ -49,7 +51,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 			RegistryKey key = Registry.Users.OpenSubKey(".DEFAULT\\Control Panel\\Keyboard");
 			// A missing value reads as the int 0, which the controller's ToString step turns into
 			// "0" and shows as unchecked.
-			return new WFRegistry("HKEY_USERS\\.DEFAULT\\Control Panel\\Keyboard", RegName, key.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.CREATE);
+			WFRegistry wfRegistry = new WFRegistry("HKEY_USERS\\.DEFAULT\\Control Panel\\Keyboard", RegName, key.GetValue(RegName, 0), RegistryValueKind.String, RegOperation.CREATE);
+			key.Close();
+			return wfRegistry;
 		}
 		
 		/// <summary>

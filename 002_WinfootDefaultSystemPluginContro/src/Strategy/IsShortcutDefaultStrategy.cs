@@ -49,6 +49,7 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
                 // A value that is already gone is ignored.
                 rk.DeleteValue(RegName, false);
             }
+            rk.Close();
         }
 
         public WFRegistry Read()
@@ -56,7 +57,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
             RegistryKey rk = Registry.ClassesRoot.OpenSubKey(@"lnkfile"); 
             // Presence is reported via RegOperation, Update if the value exists and Create if not;
             // Value is empty in both cases.
-            if (rk.GetValue(RegName) != null)
+            object value = rk.GetValue(RegName);
+            rk.Close();
+            if (value != null)
                 return new WFRegistry(@"HKEY_CLASSES_ROOT\lnkfile", RegName, "", RegistryValueKind.String, RegOperation.Update);
             else
                 return new WFRegistry(@"HKEY_CLASSES_ROOT\lnkfile", RegName, "", RegistryValueKind.String, RegOperation.Create);

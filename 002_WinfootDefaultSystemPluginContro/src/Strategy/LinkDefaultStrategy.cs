@@ -40,6 +40,7 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 			// A byte array passed without a kind is stored as binary; Link supplies four bytes
 			// from BitConverter.
 			key.SetValue(RegName, b);
+			key.Close();
 		}
 		
 		/// <summary>
@@ -50,7 +51,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 			RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer");
 			// The fallback is the four bytes of 503316480 (0x1E000000), so LinkController checks the
 			// box when the value is missing.
-			return new WFRegistry("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer", RegName, key.GetValue(RegName, BitConverter.GetBytes(503316480)), RegistryValueKind.Binary, RegOperation.CREATE);
+			WFRegistry wfRegistry = new WFRegistry("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer", RegName, key.GetValue(RegName, BitConverter.GetBytes(503316480)), RegistryValueKind.Binary, RegOperation.CREATE);
+			key.Close();
+			return wfRegistry;
 		}
 		
 		/// <summary>

@@ -39,13 +39,16 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop\WindowMetrics"); 
             rk.SetValue(RegName, s, RegistryValueKind.String);
+            rk.Close();
         }
 
         public WFRegistry Read()
         {
             RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop\WindowMetrics"); 
             // An absent value reads as "1", the animation running.
-            return new WFRegistry(@"HKEY_CURRENT_USER\Control Panel\Desktop\WindowMetrics", RegName, rk.GetValue(RegName, "1"), RegistryValueKind.String, RegOperation.Update);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_CURRENT_USER\Control Panel\Desktop\WindowMetrics", RegName, rk.GetValue(RegName, "1"), RegistryValueKind.String, RegOperation.Update);
+            rk.Close();
+            return wfRegistry;
         }
 
         #endregion

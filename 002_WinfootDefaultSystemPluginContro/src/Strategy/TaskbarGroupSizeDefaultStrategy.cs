@@ -36,6 +36,7 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 			// Stored explicitly as a DWORD whatever int is passed, including zero or negative
 			// numbers.
 			key.SetValue(RegName, i, RegistryValueKind.DWord);
+			key.Close();
 		}
 		
 		/// <summary>
@@ -45,7 +46,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 		{
 			RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Taskband");
 			// Read reports 3 when the key exists but MaxPinnedTasks does not.
-			return new WFRegistry("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Taskband", RegName, key.GetValue(RegName, 3), RegistryValueKind.DWord, RegOperation.CREATE);
+			WFRegistry wfRegistry = new WFRegistry("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Taskband", RegName, key.GetValue(RegName, 3), RegistryValueKind.DWord, RegOperation.CREATE);
+			key.Close();
+			return wfRegistry;
 		}
 		
 		/// <summary>

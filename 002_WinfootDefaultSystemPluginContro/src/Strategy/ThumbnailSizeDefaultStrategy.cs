@@ -38,13 +38,16 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer"); 
             rk.SetValue(RegName, i, RegistryValueKind.DWord);
+            rk.Close();
         }
 
         public WFRegistry Read()
         {
             RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer"); 
             // An absent value reads as 96 pixels.
-            return new WFRegistry(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer", RegName, rk.GetValue(RegName, 96), RegistryValueKind.DWord, RegOperation.Update);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer", RegName, rk.GetValue(RegName, 96), RegistryValueKind.DWord, RegOperation.Update);
+            rk.Close();
+            return wfRegistry;
         }
 
         #endregion

@@ -36,13 +36,14 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
         #region IWaitToKillAppTimeoutStrategy メンバ
 
         /// <summary>
-        /// CreateSubKey opens the key writable, creating it if missing; an int argument is stored
-        /// as REG_DWORD, replacing a string-typed value of the same name.
+        /// CreateSubKey opens the key writable, creating it if missing; the number is stored as a
+        /// REG_SZ, the type Windows reads this setting in.
         /// </summary>
         public void Write(int i)
         {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop"); 
-            rk.SetValue(RegName, i);
+            rk.SetValue(RegName, i.ToString(), RegistryValueKind.String);
+            rk.Close();
         }
 
         public WFRegistry Read()
@@ -50,7 +51,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
             RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop"); 
             // GetValue yields 20000 when the value is absent; a present value comes back in its
             // stored type, string or int.
-            return new WFRegistry(@"HKEY_CURRENT_USER\Control Panel\Desktop", RegName, rk.GetValue(RegName, 20000), RegistryValueKind.DWord, RegOperation.Update);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_CURRENT_USER\Control Panel\Desktop", RegName, rk.GetValue(RegName, 20000), RegistryValueKind.String, RegOperation.Update);
+            rk.Close();
+            return wfRegistry;
         }
 
         #endregion
