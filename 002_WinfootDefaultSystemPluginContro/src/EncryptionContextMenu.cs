@@ -74,8 +74,8 @@ namespace WinfootDefaultSystemPlugin.Controls
 		
 		void EncryptionContextMenu_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			encryptionContextMenuController = new Strategy.EncryptionContextMenuController( this, (Strategy.IEncryptionContextMenuStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			encryptionContextMenuController = new Strategy.EncryptionContextMenuController( this, (Strategy.IEncryptionContextMenuStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

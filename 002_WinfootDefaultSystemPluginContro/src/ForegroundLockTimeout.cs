@@ -43,7 +43,7 @@ namespace WinfootDefaultSystemPlugin.Controls
             }
         }
 
-        public void SetMenuShowDelayValue(int i)
+        public void SetForegroundLockTimeoutValue(int i)
         {
             this.textBox1.Text = i.ToString();
         }
@@ -51,7 +51,7 @@ namespace WinfootDefaultSystemPlugin.Controls
         /// <summary>
         /// Empty or non-numeric text throws FormatException, so Apply fails on such input.
         /// </summary>
-        public int GetMenuShowDelayValue()
+        public int GetForegroundLockTimeoutValue()
         {
             return Convert.ToInt32(this.textBox1.Text);
         }

@@ -75,8 +75,8 @@ namespace WinfootDefaultSystemPlugin.Controls
 		
 		void HungAppTimeout_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			hungAppTimeoutController = new Strategy.HungAppTimeoutController( this, (Strategy.IHungAppTimeoutStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			hungAppTimeoutController = new Strategy.HungAppTimeoutController( this, (Strategy.IHungAppTimeoutStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

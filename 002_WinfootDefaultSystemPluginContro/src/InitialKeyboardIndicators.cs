@@ -76,8 +76,8 @@ namespace WinfootDefaultSystemPlugin.Controls
 		
 		void InitialKeyboardIndicators_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			initialKeyboardIndicatorsController = new Strategy.InitialKeyboardIndicatorsController( this, (Strategy.IInitialKeyboardIndicatorsStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			initialKeyboardIndicatorsController = new Strategy.InitialKeyboardIndicatorsController( this, (Strategy.IInitialKeyboardIndicatorsStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

@@ -61,8 +61,8 @@ namespace WinfootDefaultSystemPlugin.Controls
 		
 		void Link_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			linkController = new Strategy.LinkController( this, (Strategy.ILinkStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			linkController = new Strategy.LinkController( this, (Strategy.ILinkStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

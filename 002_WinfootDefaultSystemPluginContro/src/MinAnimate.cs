@@ -52,7 +52,7 @@ namespace WinfootDefaultSystemPlugin.Controls
         #region IMinAnimate メンバ
 
 
-        public void SetEncryptionContextMenuState(bool b)
+        public void SetMinAnimateState(bool b)
         {
             this.checkBox1.Checked = b;
         }
@@ -60,7 +60,7 @@ namespace WinfootDefaultSystemPlugin.Controls
         /// <summary>
         /// Returns 1 when checked and 0 otherwise, an int rather than the bool its setter takes.
         /// </summary>
-        public int GetEncryptionContextMenuState()
+        public int GetMinAnimateState()
         {
             if (this.checkBox1.Checked) return 1;
             else return 0;

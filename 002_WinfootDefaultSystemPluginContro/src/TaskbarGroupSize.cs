@@ -75,8 +75,8 @@ namespace WinfootDefaultSystemPlugin.Controls
 		
 		void TaskbarGroupSize_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			taskbarGroupSizeController = new Strategy.TaskbarGroupSizeController( this, (Strategy.ITaskbarGroupSizeStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			taskbarGroupSizeController = new Strategy.TaskbarGroupSizeController( this, (Strategy.ITaskbarGroupSizeStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

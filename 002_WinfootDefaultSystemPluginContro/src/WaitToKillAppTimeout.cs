@@ -41,7 +41,7 @@ namespace WinfootDefaultSystemPlugin.Controls
             }
         }
 
-        public void SetMenuShowDelayValue(int i)
+        public void SetWaitToKillAppTimeoutValue(int i)
         {
             this.textBox1.Text = i.ToString();
         }
@@ -49,7 +49,7 @@ namespace WinfootDefaultSystemPlugin.Controls
         /// <summary>
         /// Empty or non-numeric text throws FormatException, so Apply fails on such input.
         /// </summary>
-        public int GetMenuShowDelayValue()
+        public int GetWaitToKillAppTimeoutValue()
         {
             return Convert.ToInt32(this.textBox1.Text);
         }

@@ -75,8 +75,8 @@ namespace WinfootDefaultNetworkPlugin.Controls
 		
 		void DisableIPSourceRouting_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			disableIPSourceRoutingController = new Strategy.DisableIPSourceRoutingController( this, (Strategy.IDisableIPSourceRoutingStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			disableIPSourceRoutingController = new Strategy.DisableIPSourceRoutingController( this, (Strategy.IDisableIPSourceRoutingStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

@@ -75,8 +75,8 @@ namespace WinfootDefaultNetworkPlugin.Controls
 		
 		void EnableDeadGWDetect_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			enableDeadGWDetectController = new Strategy.EnableDeadGWDetectController( this, (Strategy.IEnableDeadGWDetectStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			enableDeadGWDetectController = new Strategy.EnableDeadGWDetectController( this, (Strategy.IEnableDeadGWDetectStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

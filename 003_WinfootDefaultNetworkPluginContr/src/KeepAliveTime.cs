@@ -75,8 +75,8 @@ namespace WinfootDefaultNetworkPlugin.Controls
 		
 		void KeepAliveTime_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			keepAliveTimeController = new Strategy.KeepAliveTimeController( this, (Strategy.IKeepAliveTimeStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			keepAliveTimeController = new Strategy.KeepAliveTimeController( this, (Strategy.IKeepAliveTimeStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

@@ -75,8 +75,8 @@ namespace WinfootDefaultNetworkPlugin.Controls
 		
 		void NoNameReleaseOnDemand_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			noNameReleaseOnDemandController = new Strategy.NoNameReleaseOnDemandController( this, (Strategy.INoNameReleaseOnDemandStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			noNameReleaseOnDemandController = new Strategy.NoNameReleaseOnDemandController( this, (Strategy.INoNameReleaseOnDemandStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

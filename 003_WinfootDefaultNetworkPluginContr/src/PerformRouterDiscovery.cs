@@ -75,8 +75,8 @@ namespace WinfootDefaultNetworkPlugin.Controls
 		
 		void PerformRouterDiscovery_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			performRouterDiscoveryController = new Strategy.PerformRouterDiscoveryController( this, (Strategy.IPerformRouterDiscoveryStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			performRouterDiscoveryController = new Strategy.PerformRouterDiscoveryController( this, (Strategy.IPerformRouterDiscoveryStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

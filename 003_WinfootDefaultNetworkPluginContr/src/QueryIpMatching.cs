@@ -75,8 +75,8 @@ namespace WinfootDefaultNetworkPlugin.Controls
 		
 		void QueryIpMatching_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			queryIpMatchingController = new Strategy.QueryIpMatchingController( this, (Strategy.IQueryIpMatchingStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			queryIpMatchingController = new Strategy.QueryIpMatchingController( this, (Strategy.IQueryIpMatchingStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

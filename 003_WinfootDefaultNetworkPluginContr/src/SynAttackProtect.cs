@@ -75,8 +75,8 @@ namespace WinfootDefaultNetworkPlugin.Controls
 		
 		void SynAttackProtect_Load(object sender, EventArgs e)
 		{
-			var controller = new WFUtillity();
-			synAttackProtectController = new Strategy.SynAttackProtectController( this, (Strategy.ISynAttackProtectStrategy)controller.GetCorrespondenceInstance(
+			var wfUtil = new WFUtillity();
+			synAttackProtectController = new Strategy.SynAttackProtectController( this, (Strategy.ISynAttackProtectStrategy)wfUtil.GetCorrespondenceInstance(
 				new List<ICorrespondenceOS>
 				{
 					//ここに対応OSストラテジをずらずらっと書く。

@@ -26,12 +26,12 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
         {
             // Convert.ToInt32 accepts a DWORD or a numeric string; non-numeric text throws
             // FormatException.
-            this.ForegroundLockTimeout.SetMenuShowDelayValue(Convert.ToInt32(this.Strategy.Read().Value));
+            this.ForegroundLockTimeout.SetForegroundLockTimeoutValue(Convert.ToInt32(this.Strategy.Read().Value));
         }
 
         public void Write()
         {
-            this.Strategy.Write(this.ForegroundLockTimeout.GetMenuShowDelayValue());
+            this.Strategy.Write(this.ForegroundLockTimeout.GetForegroundLockTimeoutValue());
         }
 
         public List<WFRegistry> BackUp()

@@ -24,12 +24,12 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
         public void Read()
         {
             // Only "0" checks the box; any other value means the animation runs.
-            this.MinAnimate.SetEncryptionContextMenuState(this.Strategy.Read().Value.ToString() == "0");
+            this.MinAnimate.SetMinAnimateState(this.Strategy.Read().Value.ToString() == "0");
         }
 
         public void Write()
         {
-            this.Strategy.Write((this.MinAnimate.GetEncryptionContextMenuState() == 1) ? "0" : "1");
+            this.Strategy.Write((this.MinAnimate.GetMinAnimateState() == 1) ? "0" : "1");
         }
 
         public List<WFRegistry> BackUp()

@@ -26,12 +26,12 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
         {
             // Convert.ToInt32 accepts a boxed DWORD or a numeric REG_SZ string alike; non-numeric
             // text throws FormatException.
-            this.WaitToKillAppTimeout.SetMenuShowDelayValue(Convert.ToInt32(this.Strategy.Read().Value));
+            this.WaitToKillAppTimeout.SetWaitToKillAppTimeoutValue(Convert.ToInt32(this.Strategy.Read().Value));
         }
 
         public void Write()
         {
-            this.Strategy.Write(this.WaitToKillAppTimeout.GetMenuShowDelayValue());
+            this.Strategy.Write(this.WaitToKillAppTimeout.GetWaitToKillAppTimeoutValue());
         }
 
         public List<WFRegistry> BackUp()
