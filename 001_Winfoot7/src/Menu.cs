@@ -19,9 +19,8 @@ namespace Winfoot_7
         public void SetMenuItems(List<IMenuItem> menuItems)
         {
             this.Controls.Clear();
-            foreach (IMenuItem menuItem in menuItems)
+            foreach (IMenuItem item in menuItems)
             {
-                IMenuItem item = menuItem;
                 Button button = new Button();
                 button.Image = item.Image;
                 button.Text = item.Text;

@@ -46,7 +46,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
         public void Write(int num)
         {
             RegistryKey regKey = Registry.LocalMachine.CreateSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
-            regKey.SetValue(RegName, (int)num, RegistryValueKind.DWord);
+            regKey.SetValue(RegName, num, RegistryValueKind.DWord);
             regKey.Close();
         }
 
@@ -55,7 +55,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // OpenSubKey returns null when the key is absent, and the next line then throws; a
             // missing value alone yields the default 0.
             RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
-            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, regKey.GetValue(RegName, (int)0), RegistryValueKind.DWord, RegOperation.Read);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, regKey.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.Read);
             regKey.Close();
             return wfRegistry;
         }

@@ -44,7 +44,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
         public void Write(int num)
         {
             RegistryKey regKey = Registry.LocalMachine.CreateSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
-            regKey.SetValue(RegName, (int)num, RegistryValueKind.DWord);
+            regKey.SetValue(RegName, num, RegistryValueKind.DWord);
             regKey.Close();
         }
 
@@ -53,7 +53,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // A missing key makes OpenSubKey return null and the next line throw; a missing value
             // reads as 0.
             RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\Tcpip\Parameters");
-            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, regKey.GetValue(RegName, (int)0), RegistryValueKind.DWord, RegOperation.Read);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Tcpip\Parameters", RegName, regKey.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.Read);
             regKey.Close();
             return wfRegistry;
         }

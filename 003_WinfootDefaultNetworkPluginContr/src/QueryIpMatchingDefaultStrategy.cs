@@ -45,7 +45,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
         public void Write(int num)
         {
             RegistryKey regKey = Registry.LocalMachine.CreateSubKey(@"System\CurrentControlSet\Services\Dnscache\Parameters");
-            regKey.SetValue(RegName, (int)num, RegistryValueKind.DWord);
+            regKey.SetValue(RegName, num, RegistryValueKind.DWord);
             regKey.Close();
         }
 
@@ -54,7 +54,7 @@ namespace WinfootDefaultNetworkPlugin.Controls.Strategy
             // OpenSubKey gives null if the key is absent, which makes the next line throw; an
             // absent value reads as 0.
             RegistryKey regKey = Registry.LocalMachine.OpenSubKey(@"System\CurrentControlSet\Services\Dnscache\Parameters");
-            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Dnscache\Parameters", RegName, regKey.GetValue(RegName, (int)0), RegistryValueKind.DWord, RegOperation.Read);
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_LOCAL_MACHINE\System\CurrentControlSet\Services\Dnscache\Parameters", RegName, regKey.GetValue(RegName, 0), RegistryValueKind.DWord, RegOperation.Read);
             regKey.Close();
             return wfRegistry;
         }
