@@ -17,11 +17,18 @@ namespace Winfoot_7.Tests
             return value is byte[] ? BitConverter.ToString((byte[])value) : value?.GetType().Name + value;
         }
 
-        [Fact]
-        public void ApplyWritesABackupThatRestorationPutsBack()
+        // Absent, as on the stand-in's empty keys, the two REG_SZ settings come back as their defaults, in text.
+        static readonly Dictionary<string, object> Defaults = new Dictionary<string, object> { { "InitialKeyboardIndicators", "0" }, { "WaitToKillAppTimeout", "20000" } };
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ApplyWritesABackupThatRestorationPutsBack(bool absent)
         {
             string file = Path.GetTempFileName();
             Host.SetBefore();
+            if (absent) foreach (string name in Defaults.Keys) Host.Set(name, null);
+            Dictionary<string, object> before = Host.Places.Keys.ToDictionary(name => name, Host.Get);
             using (MainForm form = Host.Open())
             {
                 // Both panels loaded with the form; change every setting in them.
@@ -38,7 +45,7 @@ namespace Winfoot_7.Tests
             }
             foreach (string name in Host.Places.Keys)
             {
-                Assert.True(Show(Host.Before[name]) != Show(Host.Get(name)), name);
+                Assert.True(Show(before[name]) != Show(Host.Get(name)), name);
             }
 
             List<WFRegistry> backUp;
@@ -50,7 +57,7 @@ namespace Winfoot_7.Tests
             backUp.ForEach(Host.Restore);
             foreach (string name in Host.Places.Keys)
             {
-                Assert.True(Show(Host.Before[name]) == Show(Host.Get(name)), name);
+                Assert.True(Show(absent && Defaults.ContainsKey(name) ? Defaults[name] : before[name]) == Show(Host.Get(name)), name);
             }
         }
     }

@@ -17,9 +17,8 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 		
 		public void Read()
 		{
-			// Calling ToString first lets both a stored string such as "2" and a stored number
-			// parse, while non-numeric text throws FormatException. It is read as 64 bits, so
-			// Windows 8's 2147483648 fits; the NumLock bit, 2, checks the box.
+			// The strategy hands back text such as "2"; non-numeric text throws FormatException.
+			// It is read as 64 bits, so Windows 8's 2147483648 fits; the NumLock bit, 2, checks the box.
 			InitialKeyboardIndicators.SetInitialKeyboardIndicatorsState(((Convert.ToInt64(Strategy.Read().Value.ToString()) & 2) == 2) ? true : false);
 		}
 		

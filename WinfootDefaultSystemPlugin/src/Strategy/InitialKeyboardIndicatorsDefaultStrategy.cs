@@ -49,9 +49,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 		public Winfoot_7_SDK.WFRegistry Read()
 		{
 			RegistryKey key = Registry.Users.OpenSubKey(".DEFAULT\\Control Panel\\Keyboard");
-			// A missing value reads as the int 0, which the controller's ToString step turns into
-			// "0" and shows as unchecked.
-			WFRegistry wfRegistry = new WFRegistry("HKEY_USERS\\.DEFAULT\\Control Panel\\Keyboard", RegName, key.GetValue(RegName, 0), RegistryValueKind.String, RegOperation.CREATE);
+			// Handed back as text, as the REG_SZ it is restored as: a missing value reads as "0",
+			// unchecked, and a number stored as a DWORD as its digits.
+			WFRegistry wfRegistry = new WFRegistry("HKEY_USERS\\.DEFAULT\\Control Panel\\Keyboard", RegName, key.GetValue(RegName, 0).ToString(), RegistryValueKind.String, RegOperation.CREATE);
 			key.Close();
 			return wfRegistry;
 		}

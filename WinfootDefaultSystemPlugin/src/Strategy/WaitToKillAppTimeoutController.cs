@@ -24,8 +24,7 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
 
         public void Read()
         {
-            // Convert.ToInt32 accepts a boxed DWORD or a numeric REG_SZ string alike; non-numeric
-            // text throws FormatException.
+            // Convert.ToInt32 parses the strategy's text; non-numeric text throws FormatException.
             this.WaitToKillAppTimeout.SetWaitToKillAppTimeoutValue(Convert.ToInt32(this.Strategy.Read().Value));
         }
 

@@ -49,9 +49,9 @@ namespace WinfootDefaultSystemPlugin.Controls.Strategy
         public WFRegistry Read()
         {
             RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop"); 
-            // GetValue yields 20000 when the value is absent; a present value comes back in its
-            // stored type, string or int.
-            WFRegistry wfRegistry = new WFRegistry(@"HKEY_CURRENT_USER\Control Panel\Desktop", RegName, rk.GetValue(RegName, 20000), RegistryValueKind.String, RegOperation.Update);
+            // Handed back as text, as the REG_SZ it is restored as: an absent value reads as
+            // "20000", and a number stored as a DWORD as its digits.
+            WFRegistry wfRegistry = new WFRegistry(@"HKEY_CURRENT_USER\Control Panel\Desktop", RegName, rk.GetValue(RegName, 20000).ToString(), RegistryValueKind.String, RegOperation.Update);
             rk.Close();
             return wfRegistry;
         }
